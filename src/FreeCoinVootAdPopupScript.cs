@@ -12,10 +12,12 @@ public class FreeCoinVootAdPopupScript : MonoBehaviour
     private static int REWARS_COINS = 100;
     public bool isWatchVootAdSuccessFull = false;
     private Action<bool> _Callback;
+    private Vector3 m_BheemCharPosition;
 
     // Use this for initialization
     void Start()
     {
+        m_BheemCharPosition = m_BheemChar.transform.localPosition;
         UIEventListener.Get(m_WatchButton).onClick += WatchButtonTap;
         UIEventListener.Get(m_CloseButton).onClick += CloseButtonTap;
         UIEventListener.Get(m_DownloadButton).onClick += DownloadButtonTap;
@@ -75,7 +77,10 @@ public class FreeCoinVootAdPopupScript : MonoBehaviour
         {
             if(Settings.iVootURLCount > 0) {
                
-                Settings.iVootURLCount--;
+                if (Application.internetReachability != NetworkReachability.NotReachable)
+                {
+                    Settings.iVootURLCount--;
+                }
                 OpenVootVideoURL();
             }
             else
@@ -137,7 +142,7 @@ public class FreeCoinVootAdPopupScript : MonoBehaviour
         var aspect = (float)Screen.width / (float)Screen.height;
         var diff = ar - aspect;
         var min_diff = diff * 0.3f;
-        m_BheemChar.transform.localPosition = new Vector3(m_BheemChar.transform.localPosition.x - (30f * min_diff), m_BheemChar.transform.localPosition.y + (30f * min_diff), m_BheemChar.transform.localPosition.z);
+        m_BheemChar.transform.localPosition = new Vector3(m_BheemCharPosition.x - (30f * min_diff), m_BheemCharPosition.y + (30f * min_diff), m_BheemCharPosition.z);
         m_BheemChar.transform.localScale = new Vector3(1.5f - (1.5f * min_diff), 1.5f - (1.5f * min_diff), 1f);
 
     }

@@ -70,6 +70,7 @@ public class FreeCoinVootAdPopupTests
     {
         Assert.Contains("No Internet", Run("show", "online no", "tap watch", "wait 1"));
         Assert.Equal(3, Settings.VootAdShowCount);
+        Assert.Equal(1, Settings.iVootURLCount);
         Assert.Equal(m_Coins, PlayerProfile.Coins);
     }
 
@@ -85,6 +86,16 @@ public class FreeCoinVootAdPopupTests
         Assert.Equal(m_Coins, PlayerProfile.Coins);
         Assert.Contains("You got 100 coins!", Run("wait 1"));
         Assert.Equal(m_Coins + 100, PlayerProfile.Coins);
+    }
+
+    [Fact]
+    public void InstallAdPlacesTheCharacterTheSameEachTime()
+    {
+        Settings.iVootURLCount = 0;
+        Run("show", "tap watch");
+        var position = m_Popup.m_BheemChar.transform.localPosition;
+        Run("tap cpiclose", "tap watch");
+        Assert.Equal(position, m_Popup.m_BheemChar.transform.localPosition);
     }
 
     [Theory]
