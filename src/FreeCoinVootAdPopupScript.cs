@@ -139,7 +139,7 @@ public class FreeCoinVootAdPopupScript : MonoBehaviour
         PlayTweenPosition(m_DownloadButton.GetComponents<TweenPosition>());
         m_BheemSpine.state.SetAnimation(0, "Android", false);
         var ar = 1.775f;
-        var aspect = (float)Screen.width / (float)Screen.height;
+        var aspect = (float)Screen.width / Screen.height;
         var diff = ar - aspect;
         var min_diff = diff * 0.3f;
         m_BheemChar.transform.localPosition = new Vector3(m_BheemCharPosition.x - (30f * min_diff), m_BheemCharPosition.y + (30f * min_diff), m_BheemCharPosition.z);
