@@ -4,7 +4,7 @@ using UnityEngine;
 using Xunit;
 using Events = June.Analytics.AnalyticsManager.EventSubscribeMessages;
 
-// The popup's jobs, driven through the example's scene and commands.
+// What the popup does, driven through the example's scene and commands.
 public class FreeCoinVootAdPopupTests
 {
     private StringWriter m_Output = new StringWriter();
